@@ -3,8 +3,6 @@ using Xunit;
 
 public class GameTests
 {
-    const string empty = ". . . .\n. . . .\n. . . .\n";
-
     static GameController play(string clicks)
     {
         GameController game = Program.buildScene();
@@ -19,12 +17,16 @@ public class GameTests
             Assert.Equal(clickable, t.GetComponentInParent<Button>().interactable);
     }
 
+    static void assertNewGame(GameController game)
+    {
+        Assert.Equal(". . . .\n. . . .\n. . . .\nPlayer 1's turn", Program.screen(game));
+        assertClickable(game, true);
+    }
+
     [Fact]
     public void startShowsEmptyBoardForPlayerOne()
     {
-        GameController game = play("");
-        Assert.Equal(empty + "Player 1's turn", Program.screen(game));
-        assertClickable(game, true);
+        assertNewGame(play(""));
     }
 
     [Fact]
@@ -46,9 +48,7 @@ public class GameTests
     [Fact]
     public void resetPlaysAgain()
     {
-        GameController game = play("0 0 0 4 1 5 2 r");
-        Assert.Equal(empty + "Player 1's turn", Program.screen(game));
-        assertClickable(game, true);
+        assertNewGame(play("0 0 0 4 1 5 2 r"));
     }
 
     [Theory]
